@@ -137,9 +137,9 @@ namespace Certificado_EstudiosPosgrado
                 DataTable dtNuevoGradoAdquirido = nuevoGradoAdquiridoTableAdapter.GetData(CLAVE_UNICA,CLAVE_CARRERA);
                 if (dtNuevoGradoAdquirido.Rows.Count > 0)
                 {
-                    tablaCuerpoCertificado.Cell(3, 2).Range.Text = dtNuevoGradoAdquirido.Rows[0]["nombre"].ToString().Trim().ToUpper();
-                    // The same upper-cased degree name feeds both the degree cell and the
-                    // study-description cell.
+                    tablaCuerpoCertificado.Cell(3, 2).Range.Text = formateaGradoAdquirido(dtNuevoGradoAdquirido.Rows[0]["nombre"].ToString().Trim().ToUpper());
+                    // The same upper-cased degree name is split between the degree cell
+                    // (formateaGradoAdquirido) and the study-description cell (formateaDescEstudio).
                     tablaCuerpoCertificado.Cell(8, 2).Range.Text = formateaDescEstudio(dtNuevoGradoAdquirido.Rows[0]["nombre"].ToString().Trim().ToUpper());
 
 
