@@ -27,6 +27,9 @@ namespace Certificado_EstudiosPosgrado.escolarDataSetTableAdapters
         public bool ClearBeforeFill { get; set; }
         public NpgsqlConnection Connection { get; } = new NpgsqlConnection();
 
+        /// <summary>Quien ocupa el puesto @p0 en la fecha @p1.</summary>
+        protected const string Funcionario = "SELECT abreviatura, nombre, apellido_paterno, apellido_materno FROM funcionario WHERE puesto = @p0 AND @p1 BETWEEN fecha_inicio AND fecha_fin";
+
         protected DataTable Consulta(string sql, params object[] parametros)
         {
             using (var comando = new NpgsqlCommand(sql, Connection))
@@ -83,12 +86,10 @@ namespace Certificado_EstudiosPosgrado.escolarDataSetTableAdapters
     public class JefeDeLaDivisionDeServiciosEscolaresTableAdapter : EscolarTableAdapter
     {
         public DataTable GetData(System.DateTime fecha) => Consulta(Funcionario, "JEFE DE LA DIVISION DE SERVICIOS ESCOLARES", fecha);
-
-        internal const string Funcionario = "SELECT abreviatura, nombre, apellido_paterno, apellido_materno FROM funcionario WHERE puesto = @p0 AND @p1 BETWEEN fecha_inicio AND fecha_fin";
     }
 
     public class SecretarioGeneralDeLaJALVIVIOTableAdapter : EscolarTableAdapter
     {
-        public DataTable GetData(System.DateTime fecha) => Consulta(JefeDeLaDivisionDeServiciosEscolaresTableAdapter.Funcionario, "SECRETARIO GENERAL DE LA JALVIVIO", fecha);
+        public DataTable GetData(System.DateTime fecha) => Consulta(Funcionario, "SECRETARIO GENERAL DE LA JALVIVIO", fecha);
     }
 }

@@ -50,10 +50,12 @@ namespace Microsoft.Office.Interop.Word
             using (var zip = new ZipArchive(File.OpenRead(ruta)))
             using (var contenido = zip.GetEntry("word/document.xml").Open())
                 xml = XDocument.Load(contenido);
-            Tables = new Tables(this, xml.Descendants(w + "tbl").ToList());
+            Tables = new Tables(this);
         }
 
         public Tables Tables { get; }
+
+        internal IEnumerable<XElement> Tablas => xml.Descendants(w + "tbl");
 
         internal void Guarda()
         {
@@ -71,15 +73,13 @@ namespace Microsoft.Office.Interop.Word
     public class Tables
     {
         private readonly Document documento;
-        private readonly List<XElement> tablas;
 
-        internal Tables(Document documento, List<XElement> tablas)
+        internal Tables(Document documento)
         {
             this.documento = documento;
-            this.tablas = tablas;
         }
 
-        public Table this[int Index] => new Table(documento, tablas[Index - 1]);
+        public Table this[int Index] => new Table(documento, documento.Tablas.ElementAt(Index - 1));
     }
 
     public class Table
@@ -121,8 +121,8 @@ namespace Microsoft.Office.Interop.Word
             get { return string.Concat(celda.Descendants(Document.w + "t").Select(t => t.Value)); }
             set
             {
-                celda.Elements(Document.w + "p").Remove();
                 var w = Document.w;
+                celda.Elements(w + "p").Remove();
                 celda.Add(new XElement(w + "p", new XElement(w + "r", new XElement(w + "t", new XAttribute(XNamespace.Xml + "space", "preserve"), value))));
                 documento.Guarda();
             }
