@@ -64,7 +64,7 @@ namespace Certificado_EstudiosPosgrado
             Microsoft.Office.Interop.Word._Application oWord = null;
             // Word is made visible and left running with no Quit or COM release here. The user
             // owns the opened document from this point on.
-            oWord = (Microsoft.Office.Interop.Word._Application)new Microsoft.Office.Interop.Word.ApplicationClass();
+            oWord = new Microsoft.Office.Interop.Word.ApplicationClass();
             oWord.Visible = true;
 
             // Passed as Open's ReadOnly argument, so the template opens read-only. Saving the
