@@ -69,12 +69,12 @@ namespace Certificado_EstudiosPosgrado
 
             // Passed as Open's ReadOnly argument, so the template opens read-only. Saving the
             // result then requires a new file name.
-            object oTemplate = true;
+            object oSoloLectura = true;
             // The template is looked up in the process's current working directory, not the
             // executable's folder. A different working directory makes Open fail.
             object oRutaPlantilla = System.IO.Directory.GetCurrentDirectory() + "\\CERTIFICADO_ESTUDIOS_POSGRADO.docx";
             oDoc = oWord.Documents.Open(ref oRutaPlantilla,
-                                    ref oMissing, ref oTemplate, ref oMissing,
+                                    ref oMissing, ref oSoloLectura, ref oMissing,
                                     ref oMissing, ref oMissing,
                                     ref oMissing, ref oMissing,
                                     ref oMissing, ref oMissing,
